@@ -796,7 +796,7 @@ namespace DWL8500PCSYNC
                 else
                 {
 
-                    label15.Text = "Ref.: " + SingleRealAngleX.ToString("N0")
+                    label15.Text = "Ref.: " + x_temp.ToString("N0")
                                             + Convert.ToChar(34);
                 }
             }
