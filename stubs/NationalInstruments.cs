@@ -3,6 +3,7 @@
 // as a strip chart, the switch and the LEDs draw their colours and raise their events.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -154,11 +155,13 @@ namespace NationalInstruments.UI.WindowsForms
                 g.DrawString(x.Caption, Font, text, area.Left + area.Width / 2 - 30, area.Bottom + 18);
                 g.DrawString(y.Caption, Font, text, 5, 3);
             }
+            // Only the points inside the shown range are drawn, found back from the newest.
+            int first = plot.History.Count;
+            while (first > 0 && plot.History[first - 1].X >= xMin)
+                first--;
             var points = new List<PointF>();
-            foreach (PointF p in plot.History)
+            foreach (PointF p in plot.History.Skip(first))
             {
-                if (p.X < xMin)
-                    continue;
                 float py = (float)(area.Bottom - (Math.Max(yMin, Math.Min(yMin + yHeight, p.Y)) - yMin) / yHeight * area.Height);
                 points.Add(new PointF((float)(area.Left + (p.X - xMin) / xWidth * area.Width), py));
             }

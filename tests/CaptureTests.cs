@@ -118,16 +118,21 @@ namespace DWL8500PCSYNC.Tests
             }
         }
 
+        static void CaptureTwoRowsAndSave(ProgramDriver program, string extension)
+        {
+            program.Capture("Millisecond(ms)", 2, 10);
+            Assert.True(program.WaitFor(() => program.Messages.Contains(Done)));
+            program.SaveAs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+            program.Click("button_save");
+            Assert.True(program.WaitFor(() => program.Messages.Last().StartsWith("Data successfully exported")));
+        }
+
         [Fact]
         public void SaveWritesTheGridAsQuotedUtf8Csv()
         {
             using (var program = new ProgramDriver("90250000 25 1 0"))
             {
-                program.Capture("Millisecond(ms)", 2, 10);
-                Assert.True(program.WaitFor(() => program.Messages.Contains(Done)));
-                program.SaveAs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-                program.Click("button_save");
-                Assert.True(program.WaitFor(() => program.Messages.Last().StartsWith("Data successfully exported")));
+                CaptureTwoRowsAndSave(program, ".csv");
                 byte[] bytes = File.ReadAllBytes(program.SaveAs);
                 Assert.Equal(new byte[] { 0xEF, 0xBB, 0xBF }, bytes.Take(3));
                 string[] lines = File.ReadAllLines(program.SaveAs, Encoding.UTF8);
@@ -143,11 +148,7 @@ namespace DWL8500PCSYNC.Tests
         {
             using (var program = new ProgramDriver("90250000 25 1 0"))
             {
-                program.Capture("Millisecond(ms)", 2, 10);
-                Assert.True(program.WaitFor(() => program.Messages.Contains(Done)));
-                program.SaveAs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-                program.Click("button_save");
-                Assert.True(program.WaitFor(() => program.Messages.Last().StartsWith("Data successfully exported")));
+                CaptureTwoRowsAndSave(program, ".xlsx");
                 using (var workbook = new XLWorkbook(program.SaveAs))
                 {
                     IXLWorksheet sheet = workbook.Worksheet("Data");
