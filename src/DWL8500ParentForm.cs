@@ -24,7 +24,7 @@ namespace DWL8500PCSYNC
         public DWL8500ParentForm(LevelDevice device)
         {
             this.device = device;
-            Text = "DWL8500 PC Sync";
+            Text = "Digital Level";
             ClientSize = new System.Drawing.Size(480, 240);
             var menu = new MenuStrip();
             menu.Items.Add(new ToolStripMenuItem("Single Axis", null, (s, e) => OpenSingleAngleForm()));
