@@ -61,8 +61,10 @@ namespace DWL8500PCSYNC
 
         private void deviceTimer_Tick(object sender, EventArgs e)
         {
+            if (singleAngleForm == null)
+                return;
             LevelReading reading = device.Read();
-            if (reading == null || singleAngleForm == null)
+            if (reading == null)
                 return;
             singleAngleForm.ChildSingleAngleChannelX = reading.ChannelX;
             singleAngleForm.ChildSingleAngleTempC = reading.TempC;
