@@ -1051,6 +1051,9 @@ namespace DWL8500PCSYNC
             double timeInMilliseconds = arguments.timeInMilliseconds;
 
             string value = string.Empty;
+            // The worker converts into its own locals; the fields of the same names belong to the
+            // display timer on the UI thread.
+            double angleconvert_x, OnDispVal;
             Stopwatch sw = new Stopwatch();
             sw.Start();
 
@@ -1331,8 +1334,8 @@ namespace DWL8500PCSYNC
                         {
                             if (Stand)
                             {
-                                SingleRealAngleX = SingleRealAngleX_save * 3600;
-                                value = SingleRealAngleX.ToString("N0") + Convert.ToChar(34);
+                                SingleRealAngleX_save = SingleRealAngleX_save * 3600;
+                                value = SingleRealAngleX_save.ToString("N0") + Convert.ToChar(34);
                             }
                             else
                             {

@@ -59,6 +59,27 @@ namespace DWL8500PCSYNC.Tests
             }
         }
 
+        [Theory]
+        [InlineData("radioButton_arcsec", "3,600\"")]
+        [InlineData("radioButton_mm", "17.455 mm/M")]
+        public void CaptureWhileFrozenLeavesAlternateZeroTheShownAngle(string unit, string shown)
+        {
+            using (var program = new ProgramDriver("91000000 25 1 0"))
+            {
+                program.Get<RadioButton>(unit).PerformClick();
+                program.Pump(100);
+                program.Press("switch1");
+                program.Tilt("92000000 25 1 0");
+                program.Capture("Millisecond(ms)", 1, 10);
+                Assert.True(program.WaitFor(() => program.Messages.Contains("Data listed complete successfully.")));
+                program.Press("atled");
+                Assert.Equal("Ref.: " + shown, program.Get<Label>("label15").Text);
+                program.Press("switch1");
+                program.Pump(100);
+                Assert.Equal("X: " + shown, program.Display);
+            }
+        }
+
         [Fact]
         public void FreezeStopsTheDisplayAndPausesACapture()
         {
