@@ -535,9 +535,14 @@ namespace DWL8500PCSYNC
 
         private void button_save_Click(object sender, EventArgs e)
         {
-            StartToCapture = false;
-            button_start.Enabled = true;
-            button_stop.Enabled = false;
+            // A save during a capture takes what the grid holds so far; the capture goes on, and
+            // Stop stays the way to end it.
+            if (!BckGndWorkerGridData.IsBusy)
+            {
+                StartToCapture = false;
+                button_start.Enabled = true;
+                button_stop.Enabled = false;
+            }
 
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "CSV file (*.csv)|*.csv|Excel file (*.xlsx)|*.xlsx";
@@ -545,10 +550,10 @@ namespace DWL8500PCSYNC
             saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             saveFileDialog.FileName = $"DataExport_{DateTime.Now:yyyyMMdd_HHmmss}";
 
-            autosaveTimer.Stop();
                                                                                                                      
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                autosaveTimer.Stop();
                 string extension = Path.GetExtension(saveFileDialog.FileName).ToLower();
                 if (extension == ".csv")
                 {

@@ -165,6 +165,25 @@ namespace DWL8500PCSYNC.Tests
         }
 
         [Fact]
+        public void SaveDuringACaptureLeavesItRunning()
+        {
+            using (var program = new ProgramDriver("90250000 25 1 0"))
+            {
+                program.Capture("Millisecond(ms)", 8, 300);
+                Assert.True(program.WaitFor(() => program.Rows.Count == 1));
+                program.SaveAs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                program.Click("button_save");
+                Assert.True(program.WaitFor(() => program.Messages.Last().StartsWith("Data successfully exported")));
+                Assert.False(program.Get<Button>("button_start").Enabled);
+                Assert.True(program.Get<Button>("button_stop").Enabled);
+                program.Tilt("90500000 25 1 0");
+                Assert.True(program.WaitFor(() => program.Messages.Contains(Done)));
+                Assert.Equal("1,800\"", program.Rows.Last()[1]);
+                File.Delete(program.SaveAs);
+            }
+        }
+
+        [Fact]
         public void AutosaveWritesTheGridUntilTheUserSaves()
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PC Sync Pro DWL-3000XY Autosave");
@@ -179,6 +198,9 @@ namespace DWL8500PCSYNC.Tests
                 Assert.True(program.WaitFor(() => Directory.GetFiles(folder, "autosave_SingleAngleGraph_*.csv").Except(before).Any()));
                 string file = Directory.GetFiles(folder, "autosave_SingleAngleGraph_*.csv").Except(before).First();
                 Assert.Equal("\"1\",\"900\"\"\"", string.Join(",", File.ReadAllLines(file)[1].Split(',').Take(2)));
+                program.Click("button_save");
+                program.Pump(300);
+                Assert.True(autosave.Enabled);
                 program.SaveAs = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
                 program.Click("button_save");
                 Assert.False(autosave.Enabled);

@@ -15,7 +15,7 @@ namespace DWL8500PCSYNC.Tests
     /// Runs the program as a user does: writes the device's readings file, starts the parent form,
     /// picks a language and opens the logging window from the parent's menu. A timer on the test's
     /// thread answers each message box (recording its text) and types a file name into the save
-    /// dialog, so no test waits on a dialog.
+    /// dialog (or cancels it while SaveAs is null), so no test waits on a dialog.
     /// </summary>
     sealed class ProgramDriver : IDisposable
     {
@@ -111,6 +111,11 @@ namespace DWL8500PCSYNC.Tests
                 else if (form.GetType().Name == "DialogForm")
                 {
                     var dialog = (FileDialog)form.GetType().GetField("owner", Private).GetValue(form);
+                    if (SaveAs == null)
+                    {
+                        ((Button)typeof(FileDialog).GetField("cancelButton", Private).GetValue(dialog)).PerformClick();
+                        continue;
+                    }
                     var fileName = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog);
                     var fileType = (ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", Private).GetValue(dialog);
                     fileType.SelectedIndex = SaveAs.EndsWith(".xlsx") ? 1 : 0;
