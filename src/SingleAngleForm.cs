@@ -141,8 +141,7 @@ namespace DWL8500PCSYNC
                 button_stop.Text = "停止";
                 label2.Text = "サンプル番号:";
                 label3.Text = "キャプチャータイム間隔:";
-                // The Japanese layout uses the English unit names, so the text comparison in
-                // cmbBox_time_TextChanged applies to it as well.
+                // The Japanese layout uses the English unit names.
                 cmbBox_time.Text = "Select the unit";
                 cmbBox_time.Items.Add("Second(s)");
                 cmbBox_time.Items.Add("Millisecond(ms)");
@@ -1464,7 +1463,7 @@ namespace DWL8500PCSYNC
 
         private void cmbBox_time_TextChanged(object sender, EventArgs e)
         {
-            if (cmbBox_time.Text == "Second(s)")
+            if (cmbBox_time.SelectedIndex == 0)
             {
                 // Minimum and Maximum are set before Value. NumericUpDown clamps the old value
                 // into the new range, so switching units does not throw, and Value is then reset
@@ -1475,7 +1474,7 @@ namespace DWL8500PCSYNC
                 durationinput.Increment = 1;
                 durationinput.Value = 1;
             }
-            else if (cmbBox_time.Text == "Millisecond(ms)")
+            else if (cmbBox_time.SelectedIndex == 1)
             {
                 durationinput.Minimum = 10;
                 durationinput.Maximum = 990;

@@ -58,6 +58,17 @@ namespace DWL8500PCSYNC.Tests
         }
 
         [Fact]
+        public void MillisecondsTakeTheirOwnRangeInEveryLanguage()
+        {
+            using (var program = new ProgramDriver("90250000 25 1 0", "German"))
+            {
+                program.Get<ComboBox>("cmbBox_time").SelectedIndex = 1;
+                var duration = program.Get<NumericUpDown>("durationinput");
+                Assert.Equal(new[] { 10m, 990m, 10m }, new[] { duration.Minimum, duration.Maximum, duration.Value });
+            }
+        }
+
+        [Fact]
         public void CaptureWithNoUnitChosenIsRefused()
         {
             using (var program = new ProgramDriver("90250000 25 1 0"))
