@@ -827,20 +827,25 @@ namespace DWL8500PCSYNC
                 if (DWL8500ParentForm.languages == DWL8500ParentForm.english)
                 {
                     label7.Text = "Position 1: Please place the device as shown in following picture. Press button to start...";
+                    button4.Text = "Start";
                 }
                 else if (DWL8500ParentForm.languages == DWL8500ParentForm.chinese)
                 {
                     label7.Text = "位置1： 请按下图所示放置仪器。按下按钮启动...";
+                    button4.Text = "启动";
                 }
                 else if (DWL8500ParentForm.languages == DWL8500ParentForm.japanese)
                 {
                     label7.Text = "ポジション１： 下記の写真の様に本器を平置きし、Startボタンを押します。 ";
+                    button4.Text = "スター";
                 }
                 else if (DWL8500ParentForm.languages == DWL8500ParentForm.german)
                 {
                     label7.Text = "Position 1: Platzieren Sie das Gerät wie auf dem Bild gezeigt. Zum Fortfahren auf \nSTART klicken...";
+                    button4.Text = "Start";
                 }
                 pictureBox1.Visible = true;
+                pictureBox2.Visible = false;
             }
             else
             {
