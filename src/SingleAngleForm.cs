@@ -877,7 +877,7 @@ namespace DWL8500PCSYNC
 
             // This limits a phase to 25 s. Past that point the bar value would go over 100, the
             // default ProgressBar Maximum.
-            if (Convert.ToInt16(diff.Seconds) <= countdown)
+            if (diff.Seconds <= countdown)
             {
                 if (DWL8500ParentForm.languages == DWL8500ParentForm.english)
                 {
@@ -897,10 +897,10 @@ namespace DWL8500PCSYNC
                 }
                 // diff.Seconds is the seconds component (0–59), not the total. At 4 per second,
                 // 12.4 s shows 48 and 25 s shows 100.
-                progressBar1.Value = (int)Convert.ToInt16(diff.Seconds * ori_col);
+                progressBar1.Value = diff.Seconds * progressBar1.Maximum / countdown;
                 // Ticks come every 50 ms, so the bar is seen at 100 during the 25th second. The
                 // timer is disabled at the first such tick, so each phase ends exactly once.
-                if (progressBar1.Value == ori_row)
+                if (progressBar1.Value == progressBar1.Maximum)
                 {
                     if (!get_front)
                     {
