@@ -219,7 +219,7 @@ namespace DWL8500PCSYNC
                 // The raw channel value is offset by 90000000 and counts millionths of a degree.
                 // 91500000 gives 1.5 and 88750000 gives -1.25. The subtraction is done in int,
                 // before the float division.
-                SingleRealAngleX = (SAngleValue_x - 90000000) / (float)1000000;
+                SingleRealAngleX = (SAngleValue_x - 90000000) / 1000000f;
 
                 // The ±4 limit is tested on the raw value, before alternate zero and absolute
                 // offsets are removed. It matches the fixed -4..4 Y range of the graph.
@@ -243,8 +243,7 @@ namespace DWL8500PCSYNC
                     // x_temp holds the angle in arcseconds for the default unit: 0.25° gives 900.
                     x_temp = SingleRealAngleX * 3600;
 
-                    TimeSpan put_time = DateTime.Now - put2_graph_time;
-                    SingleWavePlot.PlotYAppend(SingleRealAngleX, (double)(put_time.Milliseconds * 0.001));
+                    SingleWavePlot.PlotYAppend(SingleRealAngleX, (DateTime.Now - put2_graph_time).Milliseconds * 0.001);
                     put2_graph_time = DateTime.Now;
 
                     angleconvert_x = SingleRealAngleX;
@@ -272,7 +271,7 @@ namespace DWL8500PCSYNC
 
                         if (OnDispVal < 0)
                         {
-                            angleconvert_x = -angleconvert_x * 1;
+                            angleconvert_x = -angleconvert_x;
                         }
                     }
 
@@ -1108,7 +1107,7 @@ namespace DWL8500PCSYNC
                     // The worker converts the latest raw value itself rather than reading the
                     // display result. It applies the same corrections in the same order: alternate
                     // zero first, then half the absolute offset.
-                    SingleRealAngleX_save = (SAngleValue_x - 90000000) / (float)1000000;
+                    SingleRealAngleX_save = (SAngleValue_x - 90000000) / 1000000f;
 
                     if (alt.Checked)
                     {
