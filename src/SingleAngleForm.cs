@@ -46,7 +46,7 @@ namespace DWL8500PCSYNC
         TimeSpan Interval_fixed;
         long h = 1;
         DateTime put2_graph_time;
-        static float usb_x;
+        static float alt_offset;
         const int countdown = 25;
         DateTime start;
         TimeSpan diff;
@@ -230,7 +230,7 @@ namespace DWL8500PCSYNC
 
                     if (alt.Checked)
                     {
-                        SingleRealAngleX -= usb_x;
+                        SingleRealAngleX -= alt_offset;
 
                     }
                     if (absolute_yes == true)
@@ -765,9 +765,9 @@ namespace DWL8500PCSYNC
             if (alt.Checked)
             {
                 // The reference is the angle last shown, taken before alternate zero applies to
-                // it; the subtraction starts with the next tick. usb_x is static, so every
+                // it; the subtraction starts with the next tick. alt_offset is static, so every
                 // instance of this form shares one reference.
-                usb_x = SingleRealAngleX;
+                alt_offset = SingleRealAngleX;
 
 
                 label15.Visible = true;
@@ -1111,7 +1111,7 @@ namespace DWL8500PCSYNC
 
                     if (alt.Checked)
                     {
-                        SingleRealAngleX_save -= usb_x;
+                        SingleRealAngleX_save -= alt_offset;
                     }
 
                     if (absolute_yes == true)
