@@ -59,7 +59,7 @@ namespace DWL8500PCSYNC
         int k;
         int number_of_sample;
         bool stop_button = false;
-        bool swith_starttocapture_change = false;
+        bool switch_starttocapture_change = false;
         float x_temp;
 
         bool Stand = false;
@@ -718,7 +718,7 @@ namespace DWL8500PCSYNC
                 if (StartToCapture)
                 {
                     StartToCapture = false;
-                    swith_starttocapture_change = true;
+                    switch_starttocapture_change = true;
                 }
                 SingleAngleWaveTimer.Enabled = false;
             }
@@ -726,9 +726,9 @@ namespace DWL8500PCSYNC
             {
                 SingleAngleWaveTimer.Enabled = true;
 
-                if (swith_starttocapture_change)
+                if (switch_starttocapture_change)
                 {
-                    swith_starttocapture_change = false;
+                    switch_starttocapture_change = false;
                     StartToCapture = true;
                 }
 
